@@ -1,10 +1,3 @@
-using ERP4.Standard.Base.Helpers;
-using ERP4.Standard.Base.Helpers.Validators;
-using ERP4.Standard.Global;
-using ERP4.Standard.Global.DatabaseObjects;
-using ERP4.Standard.Global.DatabaseObjects.DatabaseValues;
-using ERP4.Standard.Global.Models;
-using s2industries.ZUGFeRD;
 
 
 

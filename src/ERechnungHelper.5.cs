@@ -1,5 +1,4 @@
 using System.Linq;
-using s2industries.ZUGFeRD;
 using valmetra.Standard.Base;
 using valmetra.Standard.Global.Caching;
 using valmetra.Standard.Global.Entities.Bewegungsdaten.ERP;

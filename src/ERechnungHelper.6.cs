@@ -9,7 +9,7 @@ namespace XInvoice
     /// values mostly become "" or "0" rather than null. Optional groups are left null unless noted,
     /// and where the source holds a list for a single target field, the first entry is used.
     /// </summary>
-    public static class ERechnungHelper
+    public static partial class ERechnungHelper
     {
         /// <summary>
         /// Konvertierung einer von der UBL of der eRechnung des Bundes erzeugten Rechnung in ein ZUGFeRD Invoice 

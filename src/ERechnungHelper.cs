@@ -5,10 +5,8 @@ using valmetra.Standard.Base.Enums;
 using valmetra.Standard.Global.Entities;
 using valmetra.Standard.Global.Entities.Bewegungsdaten.ERP;
 using valmetra.Standard.Global.Entities.Stammdaten;
-using valmetra.Standard.Global.Serializer;
 using valmetra.Standard.Global.Services;
 using valmetra.Standard.Global.Settings;
-using valmetraDB.Interface;
 
 namespace XInvoice
 {
