@@ -416,10 +416,10 @@ namespace XInvoice
             {
                 PRECEDING_INVOICE_REFERENCEType pacie = new();
                 pacie.Preceding_Invoice_reference = new document_reference { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().IssuerAssignedID.Value };
-                // TryParse uses the current culture and accepts many formats. If parsing fails,
-                // the issue date is simply left out rather than throwing.
+                // The date is read as yyyyMMdd (format 102) in the invariant culture. If parsing
+                // fails, the issue date is simply left out rather than throwing.
                 if (invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().FormattedIssueDateTime != null
-                    && DateTime.TryParse(invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().FormattedIssueDateTime.DateTimeString.Value, out DateTime dt) )
+                    && DateTime.TryParseExact(invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().FormattedIssueDateTime.DateTimeString.Value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dt) )
                 {
                     pacie.Preceding_Invoice_issue_date = new date { Value = dt.ToShortDateString() };
                 }
