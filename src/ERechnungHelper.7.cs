@@ -239,12 +239,12 @@ namespace XInvoice
                                     steuerschluessel.Mwst ==
                                     Double.Parse(tax.Document_level_allowance_VAT_rate.Value));
 
-                        // Allowances reduce the invoice, so rate, tax and gross are all booked
-                        // negative. Example: 10.00 at 19 gives MwstBetrag -1.90 and AnteilDM
-                        // -11.90.
+                        // Allowances reduce the invoice, so tax and gross are booked negative
+                        // while the rate stays as it is. Example: 10.00 at 19 gives Mwst 19,
+                        // MwstBetrag -1.90 and AnteilDM -11.90.
                         buchungen.Add(new RESachkontenSplit()
                         {
-                            Mwst = -Double.Parse(tax.Document_level_allowance_VAT_rate.Value),
+                            Mwst = Double.Parse(tax.Document_level_allowance_VAT_rate.Value),
                             MwstBetrag = -Math.Round(Double.Parse(tax.Document_level_allowance_amount.Value) *
                                                      (0 + Double.Parse(tax.Document_level_allowance_VAT_rate.Value) /
                                                       100), 2),
