@@ -79,6 +79,31 @@ namespace XInvoice
             }
         }
 
+        /// <summary>
+        /// Exportiere Rechnung als XRechnung (UBL) oder CII (XRechnung, ZUGFeRD, Factur-X)
+        /// </summary>
+        /// <param name="invoice">Rechnung als ERP Rechnung Model</param>
+        /// <param name="rechnung">Rechnung des ERP, aus der das Model stammt</param>
+        /// <param name="format">Zielformat</param>
+        /// <returns>XML der E-Rechnung mit utf-8 Deklaration</returns>
+        public static string Export_ERechnung(Invoice invoice, Rechnung rechnung, ERechnungFormat format,
+            IRequestInfos requestInfos)
+        {
+            // UBL is written as XRechnung; every other format is CII, where Zugferd and Factourx
+            // leave out the gross price allowance block.
+            object eRechnung = format == ERechnungFormat.UBL
+                ? ConvertInvoice2InvoiceUBL(invoice, rechnung, requestInfos)
+                : ConvertInvoice2InvoiceCII(invoice,
+                    format == ERechnungFormat.Zugferd || format == ERechnungFormat.Factourx, rechnung, format,
+                    requestInfos);
+            XmlSerializer serializer = new XmlSerializer(eRechnung.GetType());
+            using (Utf8StringWriter writer = new Utf8StringWriter())
+            {
+                serializer.Serialize(writer, eRechnung);
+                return writer.ToString();
+            }
+        }
+
 
         public static Eingangsrechnung
             GetEingangsrechnungFromInvoice(Invoice invoice, bool buchungenVerdichten, IRequestInfos requestInfos)

@@ -179,11 +179,10 @@ namespace XInvoice
           };
         }
 
-        // The net price is read from the same gross price field, so the net and gross prices are
-        // always equal in the output.
+        // The net price (BT-146) is read from the item's net price, as the UBL export writes it.
         lineItem.SpecifiedLineTradeAgreement.NetPriceProductTradePrice = new ERechnungCII.TradePriceType();
         lineItem.SpecifiedLineTradeAgreement.NetPriceProductTradePrice.ChargeAmount = new ERechnungCII.AmountType()
-          { Value = decimal.Parse(invoiceLine.PRICE_DETAILS.Item_gross_price.Value) };
+          { Value = decimal.Parse(invoiceLine.PRICE_DETAILS.Item_net_price.Value) };
         lineItem.SpecifiedLineTradeAgreement.NetPriceProductTradePrice.BasisQuantity = new ERechnungCII.QuantityType()
           { Value = 1m, unitCode = invoiceLine.Invoiced_quantity_unit_of_measure_code.Value };
         lineItem.SpecifiedLineTradeDelivery = new ERechnungCII.LineTradeDeliveryType();
