@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using valmetra.Standard.Base.Enums;
@@ -49,9 +48,7 @@ namespace XInvoice.Tests
                 ? doc.Root.Element(Cbc + "CustomizationID").Value
                 : doc.Descendants(Ram + "GuidelineSpecifiedDocumentContextParameter").Single().Element(Ram + "ID").Value);
 
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            System.IO.File.WriteAllText(path, xml);
-            Invoice invoice = ERechnungHelper.Import_ERechnung(path);
+            Invoice invoice = ERechnungHelper.Import_ERechnung(TempFile(xml));
             Assert.Equal(("AR-2024-0815", "Muster GmbH", "Käufer AG"),
                 (invoice.Invoice_number.Value, invoice.SELLER.Seller_name.Value, invoice.BUYER.Buyer_name.Value));
             Assert.Equal(new DateTime(2024, 3, 1), Date(invoice.Invoice_issue_date.Value));

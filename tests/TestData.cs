@@ -24,8 +24,13 @@ namespace XInvoice.Tests
         {
             XDocument doc = XDocument.Load(File(name));
             change(doc);
+            return TempFile(doc.ToString());
+        }
+
+        public static string TempFile(string xml)
+        {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            doc.Save(path);
+            System.IO.File.WriteAllText(path, xml);
             return path;
         }
 
