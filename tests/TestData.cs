@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Xml.Linq;
 using valmetra.Standard.Base;
+using Xunit;
+
+// The ERP stand-in keeps its tenants' data in static, unsynchronised collections.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace XInvoice.Tests
 {
