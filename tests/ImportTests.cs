@@ -58,14 +58,7 @@ namespace XInvoice.Tests
             Assert.Equal(new[] { 191.90m, 3.50m }, invoice.VAT_BREAKDOWN.Select(x => Dec(x.VAT_category_tax_amount.Value)));
             Assert.Equal(new[] { 1010m, 50m }, invoice.VAT_BREAKDOWN.Select(x => Dec(x.VAT_category_taxable_amount.Value)));
             // The document's allowances and charges are split by their indicator too.
-            DOCUMENT_LEVEL_ALLOWANCESType allowance = invoice.DOCUMENT_LEVEL_ALLOWANCES.Single();
-            Assert.Equal((10m, 1020m, 19m, "Treuerabatt"), (Dec(allowance.Document_level_allowance_amount.Value),
-                Dec(allowance.Document_level_allowance_base_amount.Value),
-                Dec(allowance.Document_level_allowance_VAT_rate.Value), allowance.Document_level_allowance_reason.Value));
-            DOCUMENT_LEVEL_CHARGESType charge = invoice.DOCUMENT_LEVEL_CHARGES.Single();
-            Assert.Equal((5m, 0m, 7m, "Versand"), (Dec(charge.Document_level_charge_amount.Value),
-                Dec(charge.Document_level_charge_base_amount.Value), Dec(charge.Document_level_charge_VAT_rate.Value),
-                charge.Document_level_charge_reason.Value));
+            AssertDocumentAllowanceAndCharge(invoice);
 
             DOCUMENT_TOTALSType totals = invoice.DOCUMENT_TOTALS;
             Assert.Equal(new[] { 1065m, 10m, 5m, 1060m, 1255.40m, 1255.40m },
@@ -128,14 +121,7 @@ namespace XInvoice.Tests
             Assert.Equal(new[] { ("S", 19m, 1010m, 191.90m), ("S", 7m, 50m, 3.50m) }, invoice.VAT_BREAKDOWN.Select(x =>
                 (x.VAT_category_code.Value, Dec(x.VAT_category_rate.Value), Dec(x.VAT_category_taxable_amount.Value),
                     Dec(x.VAT_category_tax_amount.Value))));
-            DOCUMENT_LEVEL_ALLOWANCESType allowance = invoice.DOCUMENT_LEVEL_ALLOWANCES.Single();
-            Assert.Equal((10m, 1020m, 19m, "Treuerabatt"), (Dec(allowance.Document_level_allowance_amount.Value),
-                Dec(allowance.Document_level_allowance_base_amount.Value),
-                Dec(allowance.Document_level_allowance_VAT_rate.Value), allowance.Document_level_allowance_reason.Value));
-            DOCUMENT_LEVEL_CHARGESType charge = invoice.DOCUMENT_LEVEL_CHARGES.Single();
-            Assert.Equal((5m, 0m, 7m, "Versand"), (Dec(charge.Document_level_charge_amount.Value),
-                Dec(charge.Document_level_charge_base_amount.Value), Dec(charge.Document_level_charge_VAT_rate.Value),
-                charge.Document_level_charge_reason.Value));
+            AssertDocumentAllowanceAndCharge(invoice);
 
             DOCUMENT_TOTALSType totals = invoice.DOCUMENT_TOTALS;
             Assert.Equal(new[] { 1065m, 1060m, 1255.40m, 0m, 1255.40m },
@@ -196,6 +182,22 @@ namespace XInvoice.Tests
 
             Assert.Equal("Fehler beim Prüfen der Datei.", e.Message);
             Assert.IsType<XmlException>(e.InnerException);
+        }
+
+        /// <summary>
+        /// Both test files hold the same allowance and charge, which each syntax keeps apart by
+        /// their indicator.
+        /// </summary>
+        private static void AssertDocumentAllowanceAndCharge(Invoice invoice)
+        {
+            DOCUMENT_LEVEL_ALLOWANCESType allowance = invoice.DOCUMENT_LEVEL_ALLOWANCES.Single();
+            Assert.Equal((10m, 1020m, 19m, "Treuerabatt"), (Dec(allowance.Document_level_allowance_amount.Value),
+                Dec(allowance.Document_level_allowance_base_amount.Value),
+                Dec(allowance.Document_level_allowance_VAT_rate.Value), allowance.Document_level_allowance_reason.Value));
+            DOCUMENT_LEVEL_CHARGESType charge = invoice.DOCUMENT_LEVEL_CHARGES.Single();
+            Assert.Equal((5m, 0m, 7m, "Versand"), (Dec(charge.Document_level_charge_amount.Value),
+                Dec(charge.Document_level_charge_base_amount.Value), Dec(charge.Document_level_charge_VAT_rate.Value),
+                charge.Document_level_charge_reason.Value));
         }
 
         private static XElement Reference(string id, string typeCode)
