@@ -70,7 +70,7 @@ namespace XInvoice
                         Item_gross_price = new unit_price_amount { Value = (l?.SpecifiedLineTradeAgreement?.GrossPriceProductTradePrice?.ChargeAmount?.Value ?? 0).ToString() }
                     },
                     Invoiced_quantity = new quantity { Value = (l?.SpecifiedLineTradeDelivery?.BilledQuantity?.Value ?? 0).ToString() },
-                    Invoiced_quantity_unit_of_measure_code = new code { Value = (l?.SpecifiedLineTradeAgreement?.GrossPriceProductTradePrice?.BasisQuantity?.unitCode) ?? "" },
+                    Invoiced_quantity_unit_of_measure_code = new code { Value = (l?.SpecifiedLineTradeDelivery?.BilledQuantity?.unitCode) ?? "" },
                 };
                 il.PRICE_DETAILS.Item_net_price = new unit_price_amount { Value = (l?.SpecifiedLineTradeAgreement?.NetPriceProductTradePrice?.ChargeAmount?.Value ?? 0).ToString() };
                 var li2 = new LINE_VAT_INFORMATIONType

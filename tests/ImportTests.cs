@@ -36,6 +36,8 @@ namespace XInvoice.Tests
             Assert.Equal(20m, Dec(first.INVOICE_LINE_CHARGES.Single().Invoice_line_charge_amount.Value));
             Assert.Equal(5m, Dec(second.INVOICE_LINE_ALLOWANCES.Single().Invoice_line_allowance_amount.Value));
             Assert.Empty(second.INVOICE_LINE_CHARGES);
+            // The unit is the billed quantity's, even where the gross price has no base quantity.
+            Assert.Equal("H87", second.Invoiced_quantity_unit_of_measure_code.Value);
             Assert.Equal(7m, Dec(second.LINE_VAT_INFORMATION.Single().Invoiced_item_VAT_rate.Value));
 
             Assert.Equal("Muster GmbH", invoice.SELLER.Seller_name.Value);
