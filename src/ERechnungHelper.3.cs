@@ -302,13 +302,13 @@ namespace XInvoice
                 foreach (var x in invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans)
                 {
                     ct = new();
-                    ct.Payment_account_identifier = new identifier { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans.First()?.PayeePartyCreditorFinancialAccount?.IBANID?.Value ?? "" };
-                    ct.Payment_account_name = new text { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans.First()?.PayeePartyCreditorFinancialAccount?.AccountName?.Value ?? "" };
-                    ct.Payment_service_provider_identifier = new identifier { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans.First()?.PayeeSpecifiedCreditorFinancialInstitution?.BICID?.Value ?? "" };
+                    ct.Payment_account_identifier = new identifier { Value = x?.PayeePartyCreditorFinancialAccount?.IBANID?.Value ?? "" };
+                    ct.Payment_account_name = new text { Value = x?.PayeePartyCreditorFinancialAccount?.AccountName?.Value ?? "" };
+                    ct.Payment_service_provider_identifier = new identifier { Value = x?.PayeeSpecifiedCreditorFinancialInstitution?.BICID?.Value ?? "" };
                     ctl.Add(ct);
 
                 }
-                invoice_x.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER = new CREDIT_TRANSFERType[1] { ct };
+                invoice_x.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER = ctl.ToArray();
             }
 
             // One breakdown entry per header trade tax, in source order. Missing amounts and rates
@@ -360,7 +360,7 @@ namespace XInvoice
                     if (x.ChargeIndicator.Item == false)
                     {
                         invoice_x.DOCUMENT_LEVEL_ALLOWANCES =
-                            new DOCUMENT_LEVEL_ALLOWANCESType[1]
+                            (invoice_x.DOCUMENT_LEVEL_ALLOWANCES ?? new DOCUMENT_LEVEL_ALLOWANCESType[0]).Concat(new DOCUMENT_LEVEL_ALLOWANCESType[1]
                             {
                                     new DOCUMENT_LEVEL_ALLOWANCESType
                                     {
@@ -374,12 +374,12 @@ namespace XInvoice
                                         Document_level_allowance_VAT_rate = new percentage{ Value = x.CategoryTradeTax.RateApplicablePercent.Value.ToString("0.00") },
                                         Document_level_allowance_reason = new text { Value = x.Reason.Value }
                                     }
-                            };
+                            }).ToArray();
                     }
                     else
                     {
                         invoice_x.DOCUMENT_LEVEL_CHARGES =
-                            new DOCUMENT_LEVEL_CHARGESType[1]
+                            (invoice_x.DOCUMENT_LEVEL_CHARGES ?? new DOCUMENT_LEVEL_CHARGESType[0]).Concat(new DOCUMENT_LEVEL_CHARGESType[1]
                             {
                                     new DOCUMENT_LEVEL_CHARGESType
                                     {
@@ -388,7 +388,7 @@ namespace XInvoice
                                         Document_level_charge_VAT_rate = new percentage{ Value = x.CategoryTradeTax.RateApplicablePercent.Value.ToString("0.00") },
                                         Document_level_charge_reason = new text { Value = x.Reason.Value },
                                     }
-                            };
+                            }).ToArray();
                     }
                 }
             }

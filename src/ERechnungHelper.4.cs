@@ -189,12 +189,11 @@ namespace XInvoice
 
             #region BG-3 Vorausgehende Rechnung {0..n}
 
-            if (invoice.PRECEDING_INVOICE_REFERENCE != null)
+            if (invoice.PRECEDING_INVOICE_REFERENCE != null && System.Linq.Enumerable.Any(invoice.PRECEDING_INVOICE_REFERENCE))
             {
                 ERechnungUBL.BillingReferenceType br = new ERechnungUBL.BillingReferenceType();
                 br.InvoiceDocumentReference = new ERechnungUBL.DocumentReferenceType();
 
-                // Once PRECEDING_INVOICE_REFERENCE is non-null, it must hold at least one entry.
                 // Only the first entry is mapped, and any further preceding invoices are not
                 // written.
                 br.InvoiceDocumentReference.ID = new ERechnungUBL.IDType { Value = invoice.PRECEDING_INVOICE_REFERENCE.First().Preceding_Invoice_reference.Value };
@@ -231,7 +230,7 @@ namespace XInvoice
             if (invoice.PAYMENT_INSTRUCTIONS.DIRECT_DEBIT == null)
             {
                 // BT-29 Bezeichner des Verkäufers {0..n}
-                if (System.Linq.Enumerable.Any(invoice.SELLER.Seller_identifier) && (invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
+                if (invoice.SELLER.Seller_identifier != null && System.Linq.Enumerable.Any(invoice.SELLER.Seller_identifier) && (invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
                 {
                     invoiceUBL.AccountingSupplierParty.Party.PartyIdentification = new ERechnungUBL.PartyIdentificationType[]
                     {

@@ -401,24 +401,24 @@ namespace XInvoice
                     // to a charge.
                     if (allowanceCharge.ChargeIndicator.Value == false)
                     {
-                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES = new DOCUMENT_LEVEL_ALLOWANCESType[] { new DOCUMENT_LEVEL_ALLOWANCESType() };
+                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES = (convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES ?? new DOCUMENT_LEVEL_ALLOWANCESType[0]).Append(new DOCUMENT_LEVEL_ALLOWANCESType()).ToArray();
 
                         // The "0.00" format always gives two decimals, so 19 becomes "19.00" and
                         // 7.5 becomes "7.50". The separator still follows the current culture, so
                         // under a German culture 7.5 becomes "7,50".
-                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[0].Document_level_allowance_base_amount = new amount { Value = (allowanceCharge.BaseAmount?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[0].Document_level_allowance_amount = new amount { Value = (allowanceCharge.Amount?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[0].Document_level_allowance_VAT_rate = new percentage { Value = (allowanceCharge?.TaxCategory?.First()?.Percent?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[0].Document_level_allowance_reason = new text { Value = allowanceCharge?.AllowanceChargeReason?.First()?.Value ?? "" };
+                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[^1].Document_level_allowance_base_amount = new amount { Value = (allowanceCharge.BaseAmount?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[^1].Document_level_allowance_amount = new amount { Value = (allowanceCharge.Amount?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[^1].Document_level_allowance_VAT_rate = new percentage { Value = (allowanceCharge?.TaxCategory?.First()?.Percent?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_ALLOWANCES[^1].Document_level_allowance_reason = new text { Value = allowanceCharge?.AllowanceChargeReason?.First()?.Value ?? "" };
                     }
                     else
                     {
-                        convertedInvoice.DOCUMENT_LEVEL_CHARGES = new DOCUMENT_LEVEL_CHARGESType[] { new DOCUMENT_LEVEL_CHARGESType() };
+                        convertedInvoice.DOCUMENT_LEVEL_CHARGES = (convertedInvoice.DOCUMENT_LEVEL_CHARGES ?? new DOCUMENT_LEVEL_CHARGESType[0]).Append(new DOCUMENT_LEVEL_CHARGESType()).ToArray();
 
-                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[0].Document_level_charge_base_amount = new amount { Value = (allowanceCharge?.BaseAmount?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[0].Document_level_charge_amount = new amount { Value = (allowanceCharge?.Amount?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[0].Document_level_charge_VAT_rate = new percentage { Value = (allowanceCharge?.TaxCategory?.First()?.Percent?.Value ?? decimal.Zero).ToString("0.00") };
-                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[0].Document_level_charge_reason = new text { Value = allowanceCharge?.AllowanceChargeReason?.First()?.Value ?? "" };
+                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[^1].Document_level_charge_base_amount = new amount { Value = (allowanceCharge?.BaseAmount?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[^1].Document_level_charge_amount = new amount { Value = (allowanceCharge?.Amount?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[^1].Document_level_charge_VAT_rate = new percentage { Value = (allowanceCharge?.TaxCategory?.First()?.Percent?.Value ?? decimal.Zero).ToString("0.00") };
+                        convertedInvoice.DOCUMENT_LEVEL_CHARGES[^1].Document_level_charge_reason = new text { Value = allowanceCharge?.AllowanceChargeReason?.First()?.Value ?? "" };
 
                     }
                 }

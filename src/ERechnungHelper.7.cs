@@ -186,11 +186,11 @@ namespace XInvoice
                         Steuerschluessel schluessel =
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse(tax.VAT_category_rate.Value) &&
+                                    steuerschluessel.Mwst == Double.Parse((tax?.VAT_category_rate?.Value ?? "") == "" ? "0" : tax.VAT_category_rate.Value) &&
                                     steuerschluessel.Kreditor) ??
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse(tax.VAT_category_rate.Value));
+                                    steuerschluessel.Mwst == Double.Parse((tax?.VAT_category_rate?.Value ?? "") == "" ? "0" : tax.VAT_category_rate.Value));
 
                         // The condensed booking is one split per VAT breakdown entry. Gross is
                         // taxable amount plus tax amount, e.g. 100 + 19 = 119.

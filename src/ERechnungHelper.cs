@@ -101,8 +101,8 @@ namespace XInvoice
         ERechnungCII.SupplyChainTradeLineItemType lineItem = new ERechnungCII.SupplyChainTradeLineItemType();
         lineItem.AssociatedDocumentLineDocument = new ERechnungCII.DocumentLineDocumentType()
           { LineID = new ERechnungCII.IDType() { Value = invoiceLine.Invoice_line_identifier.Value } };
-        // A trade product is created only when the item has a non-empty name. The description is
-        // added only inside that case.
+        // A trade product is created when the item has a non-empty name, and the description is
+        // added only inside that case. A seller or buyer identifier creates it too, without a name.
         if ((invoiceLine.ITEM_INFORMATION.Item_name?.Value ?? "") != "")
         {
           ERechnungCII.TradeProductType tradeProduct = new ERechnungCII.TradeProductType()
@@ -120,13 +120,13 @@ namespace XInvoice
 
         if ((invoiceLine.ITEM_INFORMATION?.Item_Sellers_identifier?.Value ?? "") != "")
         {
-          lineItem.SpecifiedTradeProduct.SellerAssignedID = new ERechnungCII.IDType()
+          (lineItem.SpecifiedTradeProduct ??= new ERechnungCII.TradeProductType()).SellerAssignedID = new ERechnungCII.IDType()
             { Value = invoiceLine.ITEM_INFORMATION.Item_Sellers_identifier.Value };
         }
 
         if ((invoiceLine.ITEM_INFORMATION?.Item_Buyers_identifier?.Value ?? "") != "")
         {
-          lineItem.SpecifiedTradeProduct.BuyerAssignedID = new ERechnungCII.IDType()
+          (lineItem.SpecifiedTradeProduct ??= new ERechnungCII.TradeProductType()).BuyerAssignedID = new ERechnungCII.IDType()
             { Value = invoiceLine.ITEM_INFORMATION.Item_Buyers_identifier.Value };
         }
 
@@ -250,7 +250,8 @@ namespace XInvoice
 
         if (invoiceLine.INVOICE_LINE_CHARGES != null && invoiceLine.INVOICE_LINE_CHARGES.Any())
         {
-          List<ERechnungCII.TradeAllowanceChargeType> tlts = new List<ERechnungCII.TradeAllowanceChargeType>();
+          List<ERechnungCII.TradeAllowanceChargeType> tlts = new List<ERechnungCII.TradeAllowanceChargeType>(
+            lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge ?? new ERechnungCII.TradeAllowanceChargeType[0]);
           foreach (INVOICE_LINE_CHARGESType chargesType in invoiceLine.INVOICE_LINE_CHARGES)
           {
             ERechnungCII.TradeAllowanceChargeType tact = new ERechnungCII.TradeAllowanceChargeType();
@@ -403,7 +404,7 @@ namespace XInvoice
         }
       };
       // Only the first seller identifier is written.
-      if ((invoice.SELLER?.Seller_identifier?.First()?.Value ?? "") != "")
+      if ((invoice.SELLER?.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
       {
         tradePartyType.ID = new ERechnungCII.IDType[]
         {
@@ -612,7 +613,7 @@ namespace XInvoice
       }
 
       // Only the first preceding invoice reference is carried over.
-      if (invoice.PRECEDING_INVOICE_REFERENCE != null &&
+      if (invoice.PRECEDING_INVOICE_REFERENCE != null && invoice.PRECEDING_INVOICE_REFERENCE.Any() &&
           invoice.PRECEDING_INVOICE_REFERENCE.First().Preceding_Invoice_reference.Value != "")
       {
         ERechnungCII.ReferencedDocumentType refDoc = new ERechnungCII.ReferencedDocumentType();
@@ -767,7 +768,7 @@ namespace XInvoice
         };
       // The mandate ID is attached to the single payment terms entry created just above, so that
       // entry must already exist at this point.
-      if (invoice.PAYMENT_INSTRUCTIONS.DIRECT_DEBIT != null)
+      if (invoice.PAYMENT_INSTRUCTIONS?.DIRECT_DEBIT != null)
       {
         crossIndustryInvoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradePaymentTerms
             .First().DirectDebitMandateID =

@@ -120,12 +120,17 @@ namespace XInvoice.Tests
         [Fact]
         public void Booking_TakesTheCreditorsTaxKeyFirst_ThenAnyWithTheRate_Else0()
         {
+            RequestInfos requestInfos = Tenant(105);
             Invoice invoice = Import("invoice-cii.xml");
             invoice.VAT_BREAKDOWN[1].VAT_category_rate.Value = "5";
 
-            Eingangsrechnung er = ERechnungHelper.GetEingangsrechnungFromInvoice(invoice, true, Tenant(105));
+            Eingangsrechnung er = ERechnungHelper.GetEingangsrechnungFromInvoice(invoice, true, requestInfos);
 
             Assert.Equal(new[] { 8, 0 }, er.Buchungen.Select(x => x.Steuerschluessel));
+            // An entry without a rate is booked at 0 %, with no key.
+            invoice.VAT_BREAKDOWN[1].VAT_category_rate = null;
+            er = ERechnungHelper.GetEingangsrechnungFromInvoice(invoice, true, requestInfos);
+            Assert.Equal((53.50, 0d, 3.50, 0), Bookings(er)[1]);
         }
 
         [Fact]

@@ -66,6 +66,49 @@ namespace XInvoice.Tests
             Assert.Equal(new DateTime(2024, 2, 1), Date(invoice.PRECEDING_INVOICE_REFERENCE.Single().Preceding_Invoice_issue_date.Value));
         }
 
+        [Theory]
+        [InlineData(ERechnungFormat.UBL)]
+        [InlineData(ERechnungFormat.CII)]
+        public void Export_LeavesOutAnEmptyPrecedingInvoiceListAndMissingSellerIds(ERechnungFormat format)
+        {
+            Invoice invoice = OutgoingInvoice.Create();
+            invoice.PRECEDING_INVOICE_REFERENCE = new PRECEDING_INVOICE_REFERENCEType[0];
+            // UBL is given a missing seller id list, CII an empty one.
+            invoice.SELLER.Seller_identifier = format == ERechnungFormat.UBL ? null : new identifier[0];
+
+            Invoice back = ERechnungHelper.Import_ERechnung(TempFile(
+                ERechnungHelper.Export_ERechnung(invoice, OutgoingInvoice.Rechnung(), format, Tenant(205))));
+
+            Assert.Null(back.PRECEDING_INVOICE_REFERENCE);
+            Assert.Equal("AR-2024-0815", back.Invoice_number.Value);
+        }
+
+        [Fact]
+        public void ExportCii_KeepsLineAllowancesBesideCharges_WritesItemIdsWithoutAName_AndGoesWithoutPaymentInstructions()
+        {
+            Invoice invoice = OutgoingInvoice.Create();
+            INVOICE_LINEType line = invoice.INVOICE_LINE[0];
+            line.ITEM_INFORMATION.Item_name = null;
+            line.INVOICE_LINE_ALLOWANCES = new[]
+            {
+                new INVOICE_LINE_ALLOWANCESType { Invoice_line_allowance_amount = new amount { Value = "1" }, Invoice_line_allowance_reason = new text { Value = "Rabatt" } }
+            };
+            line.INVOICE_LINE_CHARGES = new[]
+            {
+                new INVOICE_LINE_CHARGESType { Invoice_line_charge_amount = new amount { Value = "2" }, Invoice_line_charge_reason = new text { Value = "Fracht" } }
+            };
+            invoice.PAYMENT_INSTRUCTIONS = null;
+
+            XDocument doc = XDocument.Parse(ERechnungHelper.Export_ERechnung(invoice, OutgoingInvoice.Rechnung(), ERechnungFormat.CII, Tenant(206)));
+
+            XElement item = doc.Descendants(Ram + "IncludedSupplyChainTradeLineItem").First();
+            XElement product = item.Element(Ram + "SpecifiedTradeProduct");
+            Assert.Equal(("ART-1", "KA-1"), (product.Element(Ram + "SellerAssignedID").Value, product.Element(Ram + "BuyerAssignedID").Value));
+            Assert.Equal(new[] { "Rabatt", "Fracht" }, item.Element(Ram + "SpecifiedLineTradeSettlement")
+                .Elements(Ram + "SpecifiedTradeAllowanceCharge").Select(x => x.Element(Ram + "Reason").Value));
+            Assert.Empty(doc.Descendants(Ram + "SpecifiedTradeSettlementPaymentMeans"));
+        }
+
         [Fact]
         public void ExportCii_WritesTheNetPriceBesideTheGrossPrice()
         {

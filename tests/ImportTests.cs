@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
@@ -178,6 +179,27 @@ namespace XInvoice.Tests
         }
 
         [Fact]
+        public void Import_KeepsEveryDocumentAllowanceAndCharge_AndEveryCiiPaymentAccount()
+        {
+            Invoice cii = ERechnungHelper.Import_ERechnung(Variant("invoice-cii.xml", doc =>
+            {
+                AddCopies(doc.Descendants(Ram + "ApplicableHeaderTradeSettlement").Single().Elements(Ram + "SpecifiedTradeAllowanceCharge"),
+                    Ram + "ActualAmount", "1.00");
+                AddCopies(doc.Descendants(Ram + "SpecifiedTradeSettlementPaymentMeans"), Ram + "IBANID", "DE89370400440532013000");
+            }));
+            Invoice ubl = ERechnungHelper.Import_ERechnung(Variant("invoice-ubl.xml", doc =>
+                AddCopies(doc.Root.Elements(Cac + "AllowanceCharge"), Cbc + "Amount", "1.00")));
+
+            foreach (Invoice invoice in new[] { cii, ubl })
+            {
+                Assert.Equal(new[] { 10m, 1m }, invoice.DOCUMENT_LEVEL_ALLOWANCES.Select(x => Dec(x.Document_level_allowance_amount.Value)));
+                Assert.Equal(new[] { 5m, 1m }, invoice.DOCUMENT_LEVEL_CHARGES.Select(x => Dec(x.Document_level_charge_amount.Value)));
+            }
+            Assert.Equal(new[] { "DE02120300000000202051", "DE89370400440532013000" },
+                cii.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER.Select(x => x.Payment_account_identifier.Value));
+        }
+
+        [Fact]
         public void Import_OfAFileThatIsNotXml_FailsWithTheCheckMessage()
         {
             Exception e = Assert.Throws<Exception>(() => ERechnungHelper.Import_ERechnung(File("not-xml.txt")));
@@ -200,6 +222,19 @@ namespace XInvoice.Tests
             Assert.Equal((5m, 0m, 7m, "Versand"), (Dec(charge.Document_level_charge_amount.Value),
                 Dec(charge.Document_level_charge_base_amount.Value), Dec(charge.Document_level_charge_VAT_rate.Value),
                 charge.Document_level_charge_reason.Value));
+        }
+
+        /// <summary>
+        /// Adds after each element a copy of it whose descendant of the given name holds the value.
+        /// </summary>
+        private static void AddCopies(IEnumerable<XElement> elements, XName name, string value)
+        {
+            foreach (XElement element in elements.ToList())
+            {
+                XElement copy = new XElement(element);
+                copy.Descendants(name).Single().Value = value;
+                element.AddAfterSelf(copy);
+            }
         }
 
         private static XElement Reference(string id, string typeCode)
