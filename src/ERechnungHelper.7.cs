@@ -181,16 +181,20 @@ namespace XInvoice
                 {
                     foreach (VAT_BREAKDOWNType tax in invoice.VAT_BREAKDOWN)
                     {
+                        // A missing rate books the entry at 0 %.
+                        double vatRate = double.Parse((tax?.VAT_category_rate?.Value ?? "") == ""
+                            ? "0"
+                            : tax.VAT_category_rate.Value);
                         // The tax key is the first creditor key whose rate matches exactly, then
                         // any key with that rate, and 0 if none matches.
                         Steuerschluessel schluessel =
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse((tax?.VAT_category_rate?.Value ?? "") == "" ? "0" : tax.VAT_category_rate.Value) &&
+                                    steuerschluessel.Mwst == vatRate &&
                                     steuerschluessel.Kreditor) ??
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse((tax?.VAT_category_rate?.Value ?? "") == "" ? "0" : tax.VAT_category_rate.Value));
+                                    steuerschluessel.Mwst == vatRate);
 
                         // The condensed booking is one split per VAT breakdown entry. Gross is
                         // taxable amount plus tax amount, e.g. 100 + 19 = 119.
@@ -201,9 +205,7 @@ namespace XInvoice
                                     ? "0"
                                     : tax.VAT_category_taxable_amount.Value) +
                                 double.Parse(tax.VAT_category_tax_amount.Value),
-                            Mwst = double.Parse((tax?.VAT_category_rate?.Value ?? "") == ""
-                                ? "0"
-                                : tax.VAT_category_rate.Value),
+                            Mwst = vatRate,
                             MwstBetrag = double.Parse((tax?.VAT_category_tax_amount?.Value ?? "") == ""
                                 ? "0"
                                 : tax.VAT_category_tax_amount.Value),
