@@ -89,12 +89,12 @@ namespace XInvoice
         public static string Export_ERechnung(Invoice invoice, Rechnung rechnung, ERechnungFormat format,
             IRequestInfos requestInfos)
         {
-            // UBL is written as XRechnung; every other format is CII, where Zugferd and Factourx
+            // UBL is written as XRechnung; every other format is CII, where Zugferd and Facturx
             // leave out the gross price allowance block.
             object eRechnung = format == ERechnungFormat.UBL
                 ? ConvertInvoice2InvoiceUBL(invoice, rechnung, requestInfos)
                 : ConvertInvoice2InvoiceCII(invoice,
-                    format == ERechnungFormat.Zugferd || format == ERechnungFormat.Factourx, rechnung, format,
+                    format == ERechnungFormat.Zugferd || format == ERechnungFormat.Facturx, rechnung, format,
                     requestInfos);
             XmlSerializer serializer = new XmlSerializer(eRechnung.GetType());
             using (Utf8StringWriter writer = new Utf8StringWriter())

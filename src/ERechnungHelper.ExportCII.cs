@@ -25,7 +25,7 @@ namespace XInvoice
       ERechnungCII.CrossIndustryInvoiceType crossIndustryInvoice = new ERechnungCII.CrossIndustryInvoiceType();
       crossIndustryInvoice.ExchangedDocumentContext = new ERechnungCII.ExchangedDocumentContextType();
       // The guideline ID chosen here marks the profile the invoice claims to follow. Any format
-      // other than Zugferd or Factourx falls through to the XRechnung branch, which is also the
+      // other than Zugferd or Facturx falls through to the XRechnung branch, which is also the
       // only one that sets a business process parameter.
       if (format == ERechnungFormat.Zugferd)
       {
@@ -35,7 +35,7 @@ namespace XInvoice
             ID = new ERechnungCII.IDType() { Value = "urn:cen.eu:en16931:2017" }
           };
       }
-      else if (format == ERechnungFormat.Factourx)
+      else if (format == ERechnungFormat.Facturx)
       {
         crossIndustryInvoice.ExchangedDocumentContext.GuidelineSpecifiedDocumentContextParameter =
           new ERechnungCII.DocumentContextParameterType()

@@ -18,6 +18,6 @@ namespace valmetra.Standard.Base.Enums
         CII,
         UBL,
         Zugferd,
-        Factourx
+        Facturx
     }
 }

@@ -37,7 +37,7 @@ namespace XInvoice.Tests
         [InlineData(ERechnungFormat.UBL, "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0")]
         [InlineData(ERechnungFormat.CII, "urn:cen.eu:en16931:2017#compliant#urn:xeinkauf.de:kosit:xrechnung_3.0")]
         [InlineData(ERechnungFormat.Zugferd, "urn:cen.eu:en16931:2017")]
-        [InlineData(ERechnungFormat.Factourx, "urn:cen.eu:en16931:2017#conformant#urn:factur-x.eu:1p0:extended")]
+        [InlineData(ERechnungFormat.Facturx, "urn:cen.eu:en16931:2017#conformant#urn:factur-x.eu:1p0:extended")]
         public void Export_WritesEachFormatWithItsGuideline_AndImportsBack(ERechnungFormat format, string guideline)
         {
             string xml = Export(format, Tenant(201));
