@@ -219,16 +219,16 @@ namespace XInvoice
             else
             {
                 // INVOICE_LINE must not be null in this branch.
-                foreach (var positions in invoice.INVOICE_LINE)
+                foreach (var position in invoice.INVOICE_LINE)
                 {
                     // Only the first VAT entry of a line is used. A missing rate books the line at
                     // 0 %.
-                    double vatRate = Double.Parse((positions?.LINE_VAT_INFORMATION?.First()?.Invoiced_item_VAT_rate
+                    double vatRate = Double.Parse((position?.LINE_VAT_INFORMATION?.First()?.Invoiced_item_VAT_rate
                                                        ?.Value ?? "") != ""
-                        ? positions.LINE_VAT_INFORMATION.First().Invoiced_item_VAT_rate.Value
+                        ? position.LINE_VAT_INFORMATION.First().Invoiced_item_VAT_rate.Value
                         : "0");
-                    double netAmount = double.Parse((positions?.Invoice_line_net_amount?.Value ?? "") != ""
-                        ? positions.Invoice_line_net_amount.Value
+                    double netAmount = double.Parse((position?.Invoice_line_net_amount?.Value ?? "") != ""
+                        ? position.Invoice_line_net_amount.Value
                         : "0");
 
                     Steuerschluessel schluessel =
@@ -254,30 +254,30 @@ namespace XInvoice
 
                 if (invoice.DOCUMENT_LEVEL_ALLOWANCES != null)
                 {
-                    foreach (DOCUMENT_LEVEL_ALLOWANCESType tax in invoice.DOCUMENT_LEVEL_ALLOWANCES)
+                    foreach (DOCUMENT_LEVEL_ALLOWANCESType allowance in invoice.DOCUMENT_LEVEL_ALLOWANCES)
                     {
                         Steuerschluessel schluessel =
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse(tax.Document_level_allowance_VAT_rate.Value) &&
+                                    steuerschluessel.Mwst == Double.Parse(allowance.Document_level_allowance_VAT_rate.Value) &&
                                     steuerschluessel.Kreditor) ??
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
                                     steuerschluessel.Mwst ==
-                                    Double.Parse(tax.Document_level_allowance_VAT_rate.Value));
+                                    Double.Parse(allowance.Document_level_allowance_VAT_rate.Value));
 
                         // Allowances reduce the invoice, so tax and gross are booked negative
                         // while the rate stays as it is. Example: 10.00 at 19 gives Mwst 19,
                         // MwstBetrag -1.90 and AnteilDM -11.90.
                         buchungen.Add(new RESachkontenSplit()
                         {
-                            Mwst = Double.Parse(tax.Document_level_allowance_VAT_rate.Value),
-                            MwstBetrag = -Math.Round(Double.Parse(tax.Document_level_allowance_amount.Value) *
-                                                     (0 + Double.Parse(tax.Document_level_allowance_VAT_rate.Value) /
+                            Mwst = Double.Parse(allowance.Document_level_allowance_VAT_rate.Value),
+                            MwstBetrag = -Math.Round(Double.Parse(allowance.Document_level_allowance_amount.Value) *
+                                                     (0 + Double.Parse(allowance.Document_level_allowance_VAT_rate.Value) /
                                                       100), 2),
                             Steuerschluessel = schluessel?.SteuerschluesselValue ?? 0,
-                            AnteilDM = -Math.Round(Double.Parse(tax.Document_level_allowance_amount.Value) *
-                                                   (1 + Double.Parse(tax.Document_level_allowance_VAT_rate.Value) /
+                            AnteilDM = -Math.Round(Double.Parse(allowance.Document_level_allowance_amount.Value) *
+                                                   (1 + Double.Parse(allowance.Document_level_allowance_VAT_rate.Value) /
                                                     100), 2),
                             SachkontoNummer = 0,
                             IsNew = true
@@ -287,27 +287,27 @@ namespace XInvoice
 
                 if (invoice.DOCUMENT_LEVEL_CHARGES != null)
                 {
-                    foreach (DOCUMENT_LEVEL_CHARGESType tax in invoice.DOCUMENT_LEVEL_CHARGES)
+                    foreach (DOCUMENT_LEVEL_CHARGESType charge in invoice.DOCUMENT_LEVEL_CHARGES)
                     {
                         Steuerschluessel schluessel =
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse(tax.Document_level_charge_VAT_rate.Value) &&
+                                    steuerschluessel.Mwst == Double.Parse(charge.Document_level_charge_VAT_rate.Value) &&
                                     steuerschluessel.Kreditor) ??
                             CacheService.Steuerschlüssel[requestInfos.MandantenCode].FirstOrDefault(
                                 steuerschluessel =>
-                                    steuerschluessel.Mwst == Double.Parse(tax.Document_level_charge_VAT_rate.Value));
+                                    steuerschluessel.Mwst == Double.Parse(charge.Document_level_charge_VAT_rate.Value));
 
                         // Charges are booked positive, the same way as invoice lines.
                         buchungen.Add(new RESachkontenSplit()
                         {
-                            Mwst = Double.Parse(tax.Document_level_charge_VAT_rate.Value),
-                            MwstBetrag = Math.Round(Double.Parse(tax.Document_level_charge_amount.Value) *
-                                                    (0 + Double.Parse(tax.Document_level_charge_VAT_rate.Value) / 100),
+                            Mwst = Double.Parse(charge.Document_level_charge_VAT_rate.Value),
+                            MwstBetrag = Math.Round(Double.Parse(charge.Document_level_charge_amount.Value) *
+                                                    (0 + Double.Parse(charge.Document_level_charge_VAT_rate.Value) / 100),
                                 2),
                             Steuerschluessel = schluessel?.SteuerschluesselValue ?? 0,
-                            AnteilDM = Math.Round(Double.Parse(tax.Document_level_charge_amount.Value) *
-                                                  (1 + Double.Parse(tax.Document_level_charge_VAT_rate.Value) / 100),
+                            AnteilDM = Math.Round(Double.Parse(charge.Document_level_charge_amount.Value) *
+                                                  (1 + Double.Parse(charge.Document_level_charge_VAT_rate.Value) / 100),
                                 2),
                             SachkontoNummer = 0,
                             IsNew = true

@@ -222,11 +222,11 @@ namespace XInvoice
           List<ERechnungCII.TradeAllowanceChargeType> tacts = new List<ERechnungCII.TradeAllowanceChargeType>();
           foreach (INVOICE_LINE_ALLOWANCESType allowancesType in invoiceLine.INVOICE_LINE_ALLOWANCES)
           {
-            ERechnungCII.TradeAllowanceChargeType tract = new ERechnungCII.TradeAllowanceChargeType();
-            tract.ChargeIndicator = new ERechnungCII.IndicatorType() { Item = false };
+            ERechnungCII.TradeAllowanceChargeType tact = new ERechnungCII.TradeAllowanceChargeType();
+            tact.ChargeIndicator = new ERechnungCII.IndicatorType() { Item = false };
             // The basis is quantity times the gross price less the per-unit allowance. For
             // example, quantity 3, gross 10.00 and allowance 1.50 give 3 × 8.50 = 25.50.
-            tract.BasisAmount = new ERechnungCII.AmountType()
+            tact.BasisAmount = new ERechnungCII.AmountType()
             {
               Value = decimal.Parse(invoiceLine.Invoiced_quantity.Value) *
                       (decimal.Parse(invoiceLine.PRICE_DETAILS.Item_gross_price.Value) -
@@ -236,13 +236,13 @@ namespace XInvoice
             // quantity. For example, 1.234 becomes 1.23, and × 3 gives 3.69. The "0.00" text is
             // formatted and parsed in the current culture, so both steps must run under the same
             // culture.
-            tract.ActualAmount = new ERechnungCII.AmountType()
+            tact.ActualAmount = new ERechnungCII.AmountType()
             {
               Value = decimal.Parse(invoiceLine.Invoiced_quantity.Value) *
                       decimal.Parse(decimal.Parse(allowancesType.Invoice_line_allowance_amount.Value).ToString("0.00"))
             };
-            tract.Reason = new ERechnungCII.TextType() { Value = allowancesType.Invoice_line_allowance_reason.Value };
-            tacts.Add(tract);
+            tact.Reason = new ERechnungCII.TextType() { Value = allowancesType.Invoice_line_allowance_reason.Value };
+            tacts.Add(tact);
           }
 
           lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge = tacts.ToArray();
@@ -250,7 +250,7 @@ namespace XInvoice
 
         if (invoiceLine.INVOICE_LINE_CHARGES != null && invoiceLine.INVOICE_LINE_CHARGES.Any())
         {
-          List<ERechnungCII.TradeAllowanceChargeType> tlts = new List<ERechnungCII.TradeAllowanceChargeType>(
+          List<ERechnungCII.TradeAllowanceChargeType> tacts = new List<ERechnungCII.TradeAllowanceChargeType>(
             lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge ?? new ERechnungCII.TradeAllowanceChargeType[0]);
           foreach (INVOICE_LINE_CHARGESType chargesType in invoiceLine.INVOICE_LINE_CHARGES)
           {
@@ -271,10 +271,10 @@ namespace XInvoice
                                      decimal.Parse(chargesType.Invoice_line_charge_amount.Value)).ToString("0.00"))
             };
             tact.Reason = new ERechnungCII.TextType() { Value = chargesType.Invoice_line_charge_reason.Value };
-            tlts.Add(tact);
+            tacts.Add(tact);
           }
 
-          lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge = tlts.ToArray();
+          lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge = tacts.ToArray();
         }
 
         lineItem.SpecifiedLineTradeSettlement.SpecifiedTradeSettlementLineMonetarySummation =

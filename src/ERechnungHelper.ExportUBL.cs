@@ -50,14 +50,14 @@ namespace XInvoice
             // NoteType holding just its text, in source order.
             if (invoice.INVOICE_NOTE != null && invoice.INVOICE_NOTE.Any())
             {
-                System.Collections.Generic.List<ERechnungUBL.NoteType> note = new System.Collections.Generic.List<ERechnungUBL.NoteType>();
+                System.Collections.Generic.List<ERechnungUBL.NoteType> notes = new System.Collections.Generic.List<ERechnungUBL.NoteType>();
                 foreach (var item in invoice.INVOICE_NOTE)
                 {
                     // BT-22 Rechnungshinweis {0..1}
                     // BT-21 Rechnungshinweis Thema Code {0..1}
-                    note.Add(new ERechnungUBL.NoteType { Value = item.Invoice_note.Value });
+                    notes.Add(new ERechnungUBL.NoteType { Value = item.Invoice_note.Value });
                 }
-                invoiceUBL.Note = note.ToArray();
+                invoiceUBL.Note = notes.ToArray();
             }
             #endregion
 
@@ -296,20 +296,20 @@ namespace XInvoice
             System.Collections.Generic.List<ERechnungUBL.PartyTaxSchemeType> taxSchemes = new System.Collections.Generic.List<ERechnungUBL.PartyTaxSchemeType>();
 
 
-            ERechnungUBL.PartyTaxSchemeType pParty;
+            ERechnungUBL.PartyTaxSchemeType partyTaxScheme;
             if ((invoice.SELLER?.Seller_VAT_identifier?.Value ?? "") != "")
             {
-                pParty = new ERechnungUBL.PartyTaxSchemeType();
-                pParty.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.SELLER?.Seller_VAT_identifier?.Value ?? "" };
-                pParty.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "VAT" } };
-                taxSchemes.Add(pParty);
+                partyTaxScheme = new ERechnungUBL.PartyTaxSchemeType();
+                partyTaxScheme.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.SELLER?.Seller_VAT_identifier?.Value ?? "" };
+                partyTaxScheme.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "VAT" } };
+                taxSchemes.Add(partyTaxScheme);
             }
             if ((invoice.SELLER?.Seller_tax_registration_identifier?.Value ?? "") != "")
             {
-                pParty = new ERechnungUBL.PartyTaxSchemeType();
-                pParty.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.SELLER?.Seller_tax_registration_identifier?.Value ?? "" };
-                pParty.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "" } };
-                taxSchemes.Add(pParty);
+                partyTaxScheme = new ERechnungUBL.PartyTaxSchemeType();
+                partyTaxScheme.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.SELLER?.Seller_tax_registration_identifier?.Value ?? "" };
+                partyTaxScheme.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "" } };
+                taxSchemes.Add(partyTaxScheme);
             }
             // PartyTaxScheme is attached only when at least one tax id was found, in fixed order:
             // VAT identifier first, then tax registration identifier.
@@ -410,16 +410,16 @@ namespace XInvoice
                 // BT-55 Ländercode des Käufers	{1}
                 invoiceUBL.AccountingCustomerParty.Party.PostalAddress.Country = new ERechnungUBL.CountryType { IdentificationCode = new ERechnungUBL.IdentificationCodeType { Value = invoice.BUYER?.BUYER_POSTAL_ADDRESS?.Buyer_country_code?.Value ?? "" } };
             }
-            // A fresh PartyTaxSchemeType is needed here because pParty still points at the last
-            // object added to the seller's taxSchemes list. Setting fields on the old instance
+            // A fresh PartyTaxSchemeType is needed here because partyTaxScheme still points at the
+            // last object added to the seller's taxSchemes list. Setting fields on the old instance
             // would change the seller's tax scheme as well.
-            pParty = new ERechnungUBL.PartyTaxSchemeType();
+            partyTaxScheme = new ERechnungUBL.PartyTaxSchemeType();
             if (invoice.BUYER?.Buyer_VAT_identifier != null && invoice.BUYER.Buyer_VAT_identifier.Value != "")
             {
-                pParty.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "VAT" } };
-                pParty.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.BUYER.Buyer_VAT_identifier.Value };
+                partyTaxScheme.TaxScheme = new ERechnungUBL.TaxSchemeType { ID = new ERechnungUBL.IDType { Value = "VAT" } };
+                partyTaxScheme.CompanyID = new ERechnungUBL.CompanyIDType { Value = invoice.BUYER.Buyer_VAT_identifier.Value };
 
-                invoiceUBL.AccountingCustomerParty.Party.PartyTaxScheme = new ERechnungUBL.PartyTaxSchemeType[] { pParty };
+                invoiceUBL.AccountingCustomerParty.Party.PartyTaxScheme = new ERechnungUBL.PartyTaxSchemeType[] { partyTaxScheme };
             }
 
 

@@ -31,22 +31,22 @@ namespace XInvoice
 
             if (invoice.ExchangedDocument?.IncludedNote != null && invoice.ExchangedDocument.IncludedNote.Any())
             {
-                var ainn = new List<INVOICE_NOTEType>();
+                var notes = new List<INVOICE_NOTEType>();
                 foreach (var x in invoice.ExchangedDocument.IncludedNote)
                 {
-                    var y = new INVOICE_NOTEType();
+                    var note = new INVOICE_NOTEType();
                     if (x?.SubjectCode?.Value != null)
-                    { y.Invoice_note_subject_code = new code { Value = x?.SubjectCode?.Value?.ToString() }; }
+                    { note.Invoice_note_subject_code = new code { Value = x?.SubjectCode?.Value?.ToString() }; }
                     if (x?.Content?.Value != null)
-                    { y.Invoice_note = new text { Value = x?.Content?.Value?.ToString() }; }
+                    { note.Invoice_note = new text { Value = x?.Content?.Value?.ToString() }; }
                     // A note is kept only when it has content; a note carrying just a subject code
                     // is dropped.
                     if (x?.Content?.Value != null)
-                    { ainn.Add(y); }
+                    { notes.Add(note); }
                 }
                 // This array is set only when the source has at least one note. If every note
                 // lacks content, it is an empty array rather than null.
-                invoice_x.INVOICE_NOTE = ainn.ToArray();
+                invoice_x.INVOICE_NOTE = notes.ToArray();
             }
 
             var li = new List<INVOICE_LINEType>();
@@ -73,13 +73,13 @@ namespace XInvoice
                     Invoiced_quantity_unit_of_measure_code = new code { Value = (l?.SpecifiedLineTradeDelivery?.BilledQuantity?.unitCode) ?? "" },
                 };
                 il.PRICE_DETAILS.Item_net_price = new unit_price_amount { Value = (l?.SpecifiedLineTradeAgreement?.NetPriceProductTradePrice?.ChargeAmount?.Value ?? 0).ToString() };
-                var li2 = new LINE_VAT_INFORMATIONType
+                var vatInformation = new LINE_VAT_INFORMATIONType
                 {
                     Invoiced_item_VAT_category_code = new code { Value = (l?.SpecifiedLineTradeSettlement?.ApplicableTradeTax?.First()?.CategoryCode.Value) ?? "" },
                     Invoiced_item_VAT_rate = new percentage { Value = (l?.SpecifiedLineTradeSettlement?.ApplicableTradeTax?.First()?.RateApplicablePercent?.Value ?? 0).ToString() },
                 };
                 // Each output line carries exactly one VAT information entry.
-                il.LINE_VAT_INFORMATION = new LINE_VAT_INFORMATIONType[1] { li2 };
+                il.LINE_VAT_INFORMATION = new LINE_VAT_INFORMATIONType[1] { vatInformation };
 
                 // The line settlement is dereferenced here without a null check, so every line
                 // must have one at this point.
@@ -414,16 +414,16 @@ namespace XInvoice
             if (invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument != null
                 && invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.Any())
             {
-                PRECEDING_INVOICE_REFERENCEType pacie = new();
-                pacie.Preceding_Invoice_reference = new document_reference { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().IssuerAssignedID.Value };
+                PRECEDING_INVOICE_REFERENCEType precedingInvoice = new();
+                precedingInvoice.Preceding_Invoice_reference = new document_reference { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().IssuerAssignedID.Value };
                 // The date is read as yyyyMMdd (format 102) in the invariant culture. If parsing
                 // fails, the issue date is simply left out rather than throwing.
                 if (invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().FormattedIssueDateTime != null
                     && DateTime.TryParseExact(invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.InvoiceReferencedDocument.First().FormattedIssueDateTime.DateTimeString.Value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dt) )
                 {
-                    pacie.Preceding_Invoice_issue_date = new date { Value = dt.ToShortDateString() };
+                    precedingInvoice.Preceding_Invoice_issue_date = new date { Value = dt.ToShortDateString() };
                 }
-                invoice_x.PRECEDING_INVOICE_REFERENCE = new PRECEDING_INVOICE_REFERENCEType[1] { pacie };
+                invoice_x.PRECEDING_INVOICE_REFERENCE = new PRECEDING_INVOICE_REFERENCEType[1] { precedingInvoice };
             }
 
             if (invoice.SupplyChainTradeTransaction?.ApplicableHeaderTradeSettlement?.BillingSpecifiedPeriod != null)

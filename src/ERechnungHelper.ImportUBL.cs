@@ -245,7 +245,7 @@ namespace XInvoice
             // PAYMENT_INSTRUCTIONS is always created. CREDIT_TRANSFER is set only when
             // PaymentMeans holds entries, with one entry per payment means in source order.
             convertedInvoice.PAYMENT_INSTRUCTIONS = new PAYMENT_INSTRUCTIONSType();
-            CREDIT_TRANSFERType instructions = new CREDIT_TRANSFERType();
+            CREDIT_TRANSFERType creditTransfer = new CREDIT_TRANSFERType();
             var payments = new List<CREDIT_TRANSFERType>();
             if ((invoice.PaymentMeans != null) && (invoice.PaymentMeans.Any()))
             {
@@ -254,16 +254,16 @@ namespace XInvoice
                     // A new instance is needed on every pass because the list stores references.
                     // Reusing one object would leave every CREDIT_TRANSFER entry pointing at the
                     // same account.
-                    instructions = new CREDIT_TRANSFERType();
+                    creditTransfer = new CREDIT_TRANSFERType();
 
                     convertedInvoice.PAYMENT_INSTRUCTIONS.Payment_means_type_code = new code { Value = payment?.PaymentMeansCode?.Value ?? "" };
                     convertedInvoice.PAYMENT_INSTRUCTIONS.Payment_means_text = new text { Value = payment?.InstructionNote?.First()?.Value ?? "" };
                     convertedInvoice.PAYMENT_INSTRUCTIONS.Remittance_information = new text { Value = payment?.PaymentID?.First()?.Value ?? "" };
 
-                    instructions.Payment_account_identifier = new identifier { Value = payment.PayeeFinancialAccount?.ID?.Value ?? "" };
-                    instructions.Payment_account_name = new text { Value = payment.PayeeFinancialAccount?.Name?.Value ?? "" };
-                    instructions.Payment_service_provider_identifier = new identifier { Value = payment.PayeeFinancialAccount?.FinancialInstitutionBranch?.ID?.Value ?? "" };
-                    payments.Add(instructions);
+                    creditTransfer.Payment_account_identifier = new identifier { Value = payment.PayeeFinancialAccount?.ID?.Value ?? "" };
+                    creditTransfer.Payment_account_name = new text { Value = payment.PayeeFinancialAccount?.Name?.Value ?? "" };
+                    creditTransfer.Payment_service_provider_identifier = new identifier { Value = payment.PayeeFinancialAccount?.FinancialInstitutionBranch?.ID?.Value ?? "" };
+                    payments.Add(creditTransfer);
                 }
                 convertedInvoice.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER = payments.ToArray();
             }
