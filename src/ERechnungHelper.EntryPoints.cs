@@ -351,8 +351,7 @@ namespace XInvoice
                 // Deserialize as InvalidOperationException.
                 using (FileStream fileStream = new FileStream(filename, FileMode.Open))
                 {
-                    CrossIndustryInvoiceType invoice = (CrossIndustryInvoiceType)serializer.Deserialize(fileStream);
-                    return invoice;
+                    return (CrossIndustryInvoiceType)serializer.Deserialize(fileStream);
                 }
             }
             catch (Exception e)
@@ -368,8 +367,7 @@ namespace XInvoice
                 XmlSerializer serializer = new XmlSerializer(typeof(ERechnungUBL.InvoiceType));
                 using (FileStream fileStream = new FileStream(filename, FileMode.Open))
                 {
-                    var result = (ERechnungUBL.InvoiceType)serializer.Deserialize(fileStream);
-                    return result;
+                    return (ERechnungUBL.InvoiceType)serializer.Deserialize(fileStream);
                 }
             }
             catch (Exception e)

@@ -189,7 +189,7 @@ namespace XInvoice
 
             #region BG-3 Vorausgehende Rechnung {0..n}
 
-            if (invoice.PRECEDING_INVOICE_REFERENCE != null && System.Linq.Enumerable.Any(invoice.PRECEDING_INVOICE_REFERENCE))
+            if (invoice.PRECEDING_INVOICE_REFERENCE != null && invoice.PRECEDING_INVOICE_REFERENCE.Any())
             {
                 ERechnungUBL.BillingReferenceType br = new ERechnungUBL.BillingReferenceType();
                 br.InvoiceDocumentReference = new ERechnungUBL.DocumentReferenceType();
@@ -230,7 +230,7 @@ namespace XInvoice
             if (invoice.PAYMENT_INSTRUCTIONS.DIRECT_DEBIT == null)
             {
                 // BT-29 Bezeichner des Verkäufers {0..n}
-                if (invoice.SELLER.Seller_identifier != null && System.Linq.Enumerable.Any(invoice.SELLER.Seller_identifier) && (invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
+                if (invoice.SELLER.Seller_identifier != null && invoice.SELLER.Seller_identifier.Any() && (invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
                 {
                     invoiceUBL.AccountingSupplierParty.Party.PartyIdentification = new ERechnungUBL.PartyIdentificationType[]
                     {
@@ -313,7 +313,7 @@ namespace XInvoice
             }
             // PartyTaxScheme is attached only when at least one tax id was found, in fixed order:
             // VAT identifier first, then tax registration identifier.
-            if (System.Linq.Enumerable.Any(taxSchemes))
+            if (taxSchemes.Any())
             {
                 invoiceUBL.AccountingSupplierParty.Party.PartyTaxScheme = taxSchemes.ToArray();
             }
@@ -609,7 +609,7 @@ namespace XInvoice
             }
 
             // BG-17 Überweisung	0..1
-            if (invoice.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER != null && System.Linq.Enumerable.Any(invoice.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER))
+            if (invoice.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER != null && invoice.PAYMENT_INSTRUCTIONS.CREDIT_TRANSFER.Any())
             {
                 paymentMeansType.PayeeFinancialAccount = new ERechnungUBL.FinancialAccountType
                 {
@@ -729,7 +729,7 @@ namespace XInvoice
             // Allowances are collected before charges in one shared list, so the output lists all
             // BG-20 entries ahead of all BG-21 entries. ChargeIndicator is what tells them apart
             // later.
-            if (invoice.DOCUMENT_LEVEL_ALLOWANCES != null && System.Linq.Enumerable.Any(invoice.DOCUMENT_LEVEL_ALLOWANCES))
+            if (invoice.DOCUMENT_LEVEL_ALLOWANCES != null && invoice.DOCUMENT_LEVEL_ALLOWANCES.Any())
             {
                 ERechnungUBL.AllowanceChargeType allowanceCharge = null;
                 foreach (var item in invoice.DOCUMENT_LEVEL_ALLOWANCES)
@@ -764,7 +764,7 @@ namespace XInvoice
                 }
             }
 
-            if (invoice.DOCUMENT_LEVEL_CHARGES != null && System.Linq.Enumerable.Any(invoice.DOCUMENT_LEVEL_CHARGES))
+            if (invoice.DOCUMENT_LEVEL_CHARGES != null && invoice.DOCUMENT_LEVEL_CHARGES.Any())
             {
                 ERechnungUBL.AllowanceChargeType allowanceCharge = null;
                 foreach (var item in invoice.DOCUMENT_LEVEL_CHARGES)
@@ -802,7 +802,7 @@ namespace XInvoice
 
             // AllowanceCharge stays null when there are no entries. The totals block checks for
             // null before summing.
-            if (System.Linq.Enumerable.Any(allowanceCharges))
+            if (allowanceCharges.Any())
             {
                 invoiceUBL.AllowanceCharge = allowanceCharges.ToArray();
             }
@@ -839,10 +839,10 @@ namespace XInvoice
                     PayableAmount = new ERechnungUBL.PayableAmountType { Value = decimal.Parse((invoice.DOCUMENT_TOTALS?.Amount_due_for_payment == null) ? "0" : invoice.DOCUMENT_TOTALS?.Amount_due_for_payment.Value), currencyID = invoice.Invoice_currency_code.Value },
 
                     // BT-107 Summe der Abschläge auf Dokumentenebene	0..1 BR-CO-11 LegalMonetaryTotal/AllowanceTotalAmount = Sum(document level allowance amounts) (BG-20)
-                    AllowanceTotalAmount = new ERechnungUBL.AllowanceTotalAmountType { Value = (invoiceUBL.AllowanceCharge == null || !System.Linq.Enumerable.Any(invoiceUBL.AllowanceCharge)) ? decimal.Zero : invoiceUBL.AllowanceCharge.Where(x => !x.ChargeIndicator.Value).Sum(x => x.Amount.Value), currencyID = invoice.Invoice_currency_code.Value },
+                    AllowanceTotalAmount = new ERechnungUBL.AllowanceTotalAmountType { Value = (invoiceUBL.AllowanceCharge == null || !invoiceUBL.AllowanceCharge.Any()) ? decimal.Zero : invoiceUBL.AllowanceCharge.Where(x => !x.ChargeIndicator.Value).Sum(x => x.Amount.Value), currencyID = invoice.Invoice_currency_code.Value },
 
                     // BT-108 Summe der Zuschläge auf Dokumentenebene	0..1 BR-CO-12 LegalMonetaryTotal/ChargeTotalAmount = Sum(document level charges amounts) (BG-21)
-                    ChargeTotalAmount = new ERechnungUBL.ChargeTotalAmountType { Value = (invoiceUBL.AllowanceCharge == null || !System.Linq.Enumerable.Any(invoiceUBL.AllowanceCharge)) ? decimal.Zero : invoiceUBL.AllowanceCharge.Where(x => x.ChargeIndicator.Value).Sum(x => x.Amount.Value), currencyID = invoice.Invoice_currency_code.Value }
+                    ChargeTotalAmount = new ERechnungUBL.ChargeTotalAmountType { Value = (invoiceUBL.AllowanceCharge == null || !invoiceUBL.AllowanceCharge.Any()) ? decimal.Zero : invoiceUBL.AllowanceCharge.Where(x => x.ChargeIndicator.Value).Sum(x => x.Amount.Value), currencyID = invoice.Invoice_currency_code.Value }
                 };
             }
             #endregion
@@ -931,7 +931,7 @@ namespace XInvoice
 
                     // Only the first classification identifier is mapped. Its id becomes the
                     // listID of the classification code.
-                    if (line.ITEM_INFORMATION?.Item_classification_identifier != null && System.Linq.Enumerable.Any(line.ITEM_INFORMATION.Item_classification_identifier))
+                    if (line.ITEM_INFORMATION?.Item_classification_identifier != null && line.ITEM_INFORMATION.Item_classification_identifier.Any())
                     {
                         // BT-158 Artikelwarenkategorien	0..n Warenkategorie, aus welchem der Artikel ist. Der Artikel kann mehrfach klassifiziert werden.
                         invoiceLineType.Item.CommodityClassification = new ERechnungUBL.CommodityClassificationType[] {
@@ -956,7 +956,7 @@ namespace XInvoice
                     // ITEM_INFORMATION must be non-null here, since it is accessed without a null
                     // check. Only the first attribute becomes an AdditionalItemProperty, and a
                     // missing name or value is written as empty text.
-                    if (line.ITEM_INFORMATION.ITEM_ATTRIBUTES != null && System.Linq.Enumerable.Any(line.ITEM_INFORMATION.ITEM_ATTRIBUTES))
+                    if (line.ITEM_INFORMATION.ITEM_ATTRIBUTES != null && line.ITEM_INFORMATION.ITEM_ATTRIBUTES.Any())
                     {
                         // BG-32 Artikelmerkmale	0..n
                         invoiceLineType.Item.AdditionalItemProperty = new ERechnungUBL.ItemPropertyType[]
@@ -988,7 +988,7 @@ namespace XInvoice
                     // Only the first line charge is mapped, and it is always written with the
                     // allowance indicator set to false. Its base amount is always set, so
                     // Invoice_line_charge_base_amount must be non-null.
-                    if (line?.INVOICE_LINE_CHARGES != null && System.Linq.Enumerable.Any(line.INVOICE_LINE_CHARGES))
+                    if (line?.INVOICE_LINE_CHARGES != null && line.INVOICE_LINE_CHARGES.Any())
                     {
                         // BT-136	Betrag eines Zu- oder Abschlags auf Positionsebene	1 Wenn der Wert in Invoice line allowance amount (BT-136) negativ ist, dann handelt es sich um einen Abschlag auf Positionsebene, andernfalls ist es ein Zuschlag auf der Positionsebene.
                         invoiceLineType.Price.AllowanceCharge = new ERechnungUBL.AllowanceChargeType[]
@@ -1024,12 +1024,12 @@ namespace XInvoice
             invoiceUBL.InvoiceLine = invoiceLines.ToArray();
 
             // BG-24	Zusatzdokumente	0..n
-            if (invoice.ADDITIONAL_SUPPORTING_DOCUMENTS != null && System.Linq.Enumerable.Any(invoice.ADDITIONAL_SUPPORTING_DOCUMENTS))
+            if (invoice.ADDITIONAL_SUPPORTING_DOCUMENTS != null && invoice.ADDITIONAL_SUPPORTING_DOCUMENTS.Any())
             {
                 // Entries already present are kept first, including the invoiced object identifier
                 // with type code 130 set in the header. Supporting documents are appended after
                 // them. Assigning a new array without this merge would drop the identifier.
-                System.Collections.Generic.List<ERechnungUBL.DocumentReferenceType> docRef = invoiceUBL.AdditionalDocumentReference != null && System.Linq.Enumerable.Any(invoiceUBL.AdditionalDocumentReference) ? invoiceUBL.AdditionalDocumentReference.ToList() : new System.Collections.Generic.List<ERechnungUBL.DocumentReferenceType>();
+                System.Collections.Generic.List<ERechnungUBL.DocumentReferenceType> docRef = invoiceUBL.AdditionalDocumentReference != null && invoiceUBL.AdditionalDocumentReference.Any() ? invoiceUBL.AdditionalDocumentReference.ToList() : new System.Collections.Generic.List<ERechnungUBL.DocumentReferenceType>();
                 foreach (var item in invoice.ADDITIONAL_SUPPORTING_DOCUMENTS)
                 {
                     ERechnungUBL.DocumentReferenceType docType = new ERechnungUBL.DocumentReferenceType

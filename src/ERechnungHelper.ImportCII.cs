@@ -26,7 +26,7 @@ namespace XInvoice
             // otherwise. InvariantCulture keeps parsing independent of the thread culture.
             // ToShortDateString then renders the date in the current culture's short pattern, so
             // the stored text varies by machine.
-            invoice_x.Invoice_issue_date = new date { Value = ((DateTime)(DateTime.ParseExact((invoice.ExchangedDocument.IssueDateTime.Item.Value), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture))).ToShortDateString() };
+            invoice_x.Invoice_issue_date = new date { Value = DateTime.ParseExact(invoice.ExchangedDocument.IssueDateTime.Item.Value, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture).ToShortDateString() };
 
 
             if (invoice.ExchangedDocument?.IncludedNote != null && invoice.ExchangedDocument.IncludedNote.Any())
@@ -36,9 +36,9 @@ namespace XInvoice
                 {
                     var note = new INVOICE_NOTEType();
                     if (x?.SubjectCode?.Value != null)
-                    { note.Invoice_note_subject_code = new code { Value = x?.SubjectCode?.Value?.ToString() }; }
+                    { note.Invoice_note_subject_code = new code { Value = x?.SubjectCode?.Value }; }
                     if (x?.Content?.Value != null)
-                    { note.Invoice_note = new text { Value = x?.Content?.Value?.ToString() }; }
+                    { note.Invoice_note = new text { Value = x?.Content?.Value }; }
                     // A note is kept only when it has content; a note carrying just a subject code
                     // is dropped.
                     if (x?.Content?.Value != null)
@@ -91,7 +91,7 @@ namespace XInvoice
                     // goes to allowances here and true goes to charges below. If the list is
                     // present but one side has no entries, that side becomes an empty array. If
                     // the list is null, both arrays stay null.
-                    foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => !bool.Parse(x.ChargeIndicator.Item.ToString())))
+                    foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => !x.ChargeIndicator.Item))
                     {
                         lia = new INVOICE_LINE_ALLOWANCESType
                         {
@@ -106,7 +106,7 @@ namespace XInvoice
                     
                     var lcac = new List<INVOICE_LINE_CHARGESType>();
                     INVOICE_LINE_CHARGESType lca = null;
-                    foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => bool.Parse(x.ChargeIndicator.Item.ToString())))
+                    foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => x.ChargeIndicator.Item))
                     {
                         lca = new INVOICE_LINE_CHARGESType
                         {
@@ -228,7 +228,7 @@ namespace XInvoice
             }
 
             // Only the first buyer ID is used, and the ID array must be either null or non-empty.
-            invoice_x.BUYER = new BUYERType { Buyer_identifier = new identifier { Value = (invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeAgreement.BuyerTradeParty?.ID?.First()?.Value ?? "").ToString() } };
+            invoice_x.BUYER = new BUYERType { Buyer_identifier = new identifier { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeAgreement.BuyerTradeParty?.ID?.First()?.Value ?? "" } };
             invoice_x.BUYER.Buyer_name = new text { Value = invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeAgreement?.BuyerTradeParty?.Name?.Value ?? "" };
             // The buyer electronic address is assigned only when a URIID element exists; otherwise
             // it stays null.
