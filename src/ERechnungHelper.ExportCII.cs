@@ -700,10 +700,9 @@ namespace XInvoice
       // ChargeIndicator true marks a charge.
       if (invoice.DOCUMENT_LEVEL_CHARGES != null && invoice.DOCUMENT_LEVEL_CHARGES.Any())
       {
-        ERechnungCII.TradeAllowanceChargeType tact = null;
         foreach (DOCUMENT_LEVEL_CHARGESType chargesType in invoice.DOCUMENT_LEVEL_CHARGES)
         {
-          tact = new ERechnungCII.TradeAllowanceChargeType();
+          ERechnungCII.TradeAllowanceChargeType tact = new ERechnungCII.TradeAllowanceChargeType();
           tact.ChargeIndicator = new ERechnungCII.IndicatorType() { Item = true };
           tact.ActualAmount = new ERechnungCII.AmountType()
             { Value = decimal.Parse(chargesType.Document_level_charge_amount.Value) };
@@ -722,10 +721,9 @@ namespace XInvoice
 
       if (invoice.DOCUMENT_LEVEL_ALLOWANCES != null && invoice.DOCUMENT_LEVEL_ALLOWANCES.Any())
       {
-        ERechnungCII.TradeAllowanceChargeType tact = null;
         foreach (DOCUMENT_LEVEL_ALLOWANCESType allowanceType in invoice.DOCUMENT_LEVEL_ALLOWANCES)
         {
-          tact = new ERechnungCII.TradeAllowanceChargeType();
+          ERechnungCII.TradeAllowanceChargeType tact = new ERechnungCII.TradeAllowanceChargeType();
           // ChargeIndicator false marks a document-level allowance.
           tact.ChargeIndicator = new ERechnungCII.IndicatorType() { Item = false };
           tact.ActualAmount = new ERechnungCII.AmountType()

@@ -731,11 +731,10 @@ namespace XInvoice
             // later.
             if (invoice.DOCUMENT_LEVEL_ALLOWANCES != null && invoice.DOCUMENT_LEVEL_ALLOWANCES.Any())
             {
-                ERechnungUBL.AllowanceChargeType allowanceCharge = null;
                 foreach (var item in invoice.DOCUMENT_LEVEL_ALLOWANCES)
                 {
 
-                    allowanceCharge = new ERechnungUBL.AllowanceChargeType
+                    ERechnungUBL.AllowanceChargeType allowanceCharge = new ERechnungUBL.AllowanceChargeType
                     {
                         // BT-98 Abschlag auf Dokumentenebene	1 UBL Invoice Line: AllowanceCharge CommonBasic-Components-2.3.xsd AllowanceIndicator Set to: FALSE
                         ChargeIndicator = new ERechnungUBL.ChargeIndicatorType { Value = false },
@@ -766,11 +765,10 @@ namespace XInvoice
 
             if (invoice.DOCUMENT_LEVEL_CHARGES != null && invoice.DOCUMENT_LEVEL_CHARGES.Any())
             {
-                ERechnungUBL.AllowanceChargeType allowanceCharge = null;
                 foreach (var item in invoice.DOCUMENT_LEVEL_CHARGES)
                 {
 
-                    allowanceCharge = new ERechnungUBL.AllowanceChargeType
+                    ERechnungUBL.AllowanceChargeType allowanceCharge = new ERechnungUBL.AllowanceChargeType
                     {
                         // BT-105 Zuschlag auf Dokumentenebene	1 UBL Invoice Line C:  AllowanceCharge ccommon Basic-Components-2.3.xsd ChargeIndicator Set to: TRUE
                         ChargeIndicator = new ERechnungUBL.ChargeIndicatorType { Value = true },

@@ -86,14 +86,13 @@ namespace XInvoice
                 if (l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge != null)
                 {
                     var liac = new List<INVOICE_LINE_ALLOWANCESType>();
-                    INVOICE_LINE_ALLOWANCESType lia = null;
                     // Allowances and charges arrive in one list, split by ChargeIndicator: false
                     // goes to allowances here and true goes to charges below. If the list is
                     // present but one side has no entries, that side becomes an empty array. If
                     // the list is null, both arrays stay null.
                     foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => !x.ChargeIndicator.Item))
                     {
-                        lia = new INVOICE_LINE_ALLOWANCESType
+                        INVOICE_LINE_ALLOWANCESType lia = new INVOICE_LINE_ALLOWANCESType
                         {
                             Invoice_line_allowance_percentage = new percentage { Value = (x?.CalculationPercent?.Value ?? 0).ToString() },
                             Invoice_line_allowance_base_amount = new amount { Value = (x?.BasisAmount?.Value ?? 0).ToString() },
@@ -105,10 +104,9 @@ namespace XInvoice
                     il.INVOICE_LINE_ALLOWANCES = liac.ToArray();
                     
                     var lcac = new List<INVOICE_LINE_CHARGESType>();
-                    INVOICE_LINE_CHARGESType lca = null;
                     foreach (var x in l.SpecifiedLineTradeSettlement.SpecifiedTradeAllowanceCharge.Where(x => x.ChargeIndicator.Item))
                     {
-                        lca = new INVOICE_LINE_CHARGESType
+                        INVOICE_LINE_CHARGESType lca = new INVOICE_LINE_CHARGESType
                         {
                             Invoice_line_charge_percentage = new percentage { Value = (x?.CalculationPercent?.Value ?? 0).ToString() },
                             Invoice_line_charge_base_amount = new amount { Value = (x?.BasisAmount?.Value ?? 0).ToString() },
@@ -292,7 +290,6 @@ namespace XInvoice
             // The payment instructions object is always created; CREDIT_TRANSFER is set only when
             // payment means exist.
             invoice_x.PAYMENT_INSTRUCTIONS = new PAYMENT_INSTRUCTIONSType();
-            CREDIT_TRANSFERType ct = new();
             var ctl = new List<CREDIT_TRANSFERType>();
 
             if (invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans != null
@@ -301,7 +298,7 @@ namespace XInvoice
                 
                 foreach (var x in invoice.SupplyChainTradeTransaction.ApplicableHeaderTradeSettlement.SpecifiedTradeSettlementPaymentMeans)
                 {
-                    ct = new();
+                    CREDIT_TRANSFERType ct = new();
                     ct.Payment_account_identifier = new identifier { Value = x?.PayeePartyCreditorFinancialAccount?.IBANID?.Value ?? "" };
                     ct.Payment_account_name = new text { Value = x?.PayeePartyCreditorFinancialAccount?.AccountName?.Value ?? "" };
                     ct.Payment_service_provider_identifier = new identifier { Value = x?.PayeeSpecifiedCreditorFinancialInstitution?.BICID?.Value ?? "" };

@@ -245,7 +245,6 @@ namespace XInvoice
             // PAYMENT_INSTRUCTIONS is always created. CREDIT_TRANSFER is set only when
             // PaymentMeans holds entries, with one entry per payment means in source order.
             convertedInvoice.PAYMENT_INSTRUCTIONS = new PAYMENT_INSTRUCTIONSType();
-            CREDIT_TRANSFERType creditTransfer = new CREDIT_TRANSFERType();
             var payments = new List<CREDIT_TRANSFERType>();
             if ((invoice.PaymentMeans != null) && (invoice.PaymentMeans.Any()))
             {
@@ -254,7 +253,7 @@ namespace XInvoice
                     // A new instance is needed on every pass because the list stores references.
                     // Reusing one object would leave every CREDIT_TRANSFER entry pointing at the
                     // same account.
-                    creditTransfer = new CREDIT_TRANSFERType();
+                    CREDIT_TRANSFERType creditTransfer = new CREDIT_TRANSFERType();
 
                     convertedInvoice.PAYMENT_INSTRUCTIONS.Payment_means_type_code = new code { Value = payment?.PaymentMeansCode?.Value ?? "" };
                     convertedInvoice.PAYMENT_INSTRUCTIONS.Payment_means_text = new text { Value = payment?.InstructionNote?.First()?.Value ?? "" };
