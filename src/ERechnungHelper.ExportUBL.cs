@@ -230,7 +230,7 @@ namespace XInvoice
             if (invoice.PAYMENT_INSTRUCTIONS.DIRECT_DEBIT == null)
             {
                 // BT-29 Bezeichner des Verkäufers {0..n}
-                if (invoice.SELLER.Seller_identifier != null && invoice.SELLER.Seller_identifier.Any() && (invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
+                if ((invoice.SELLER.Seller_identifier?.FirstOrDefault()?.Value ?? "") != "")
                 {
                     invoiceUBL.AccountingSupplierParty.Party.PartyIdentification = new ERechnungUBL.PartyIdentificationType[]
                     {
